@@ -305,14 +305,6 @@ namespace EvreVo.WindowsLiveWriter.Plugins.XfnLink {
 
                 #region Relationships are grouped somewhat roughly into their thematic groups
 
-                // "me" is removed here, but the label is overwritten with the met/not-met text
-                // further down, so it never shows "Me".
-                if (remainingTags.Contains("me")) {
-                    labelXfnMe.Text = "Me";
-                    remainingTags.Remove("me");
-                }
-                
-
                 // Within each single-line group the last matching tag wins. For "child kin" the
                 // family label ends as "Kin", because each later check replaces the text.
                 labelXfnFamily.Text = "None specified.";
@@ -364,12 +356,16 @@ namespace EvreVo.WindowsLiveWriter.Plugins.XfnLink {
                 }
 
 
-                // This reset runs after the "me" check, so every parse ends with either the met or
-                // the not-met sentence in this label.
+                // Every parse ends with the met or the not-met sentence in this label, or with "Me"
+                // for a link to oneself, which is checked last so that it is not overwritten.
                 labelXfnMe.Text = "You have not met this person.";
                 if (remainingTags.Contains("met")) {
                     labelXfnMe.Text = "You have met this person.";
                     remainingTags.Remove("met");
+                }
+                if (remainingTags.Contains("me")) {
+                    labelXfnMe.Text = "Me";
+                    remainingTags.Remove("me");
                 }
 
 
