@@ -76,6 +76,8 @@ namespace WriterHost
         [STAThread]
         private static void Main()
         {
+            // A plug-in's error is shown, as the host does, rather than ending the program.
+            Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message, "Plug-in error");
             Application.Run(new HostForm());
         }
     }
