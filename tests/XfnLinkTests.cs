@@ -88,6 +88,12 @@ namespace EvreVo.WindowsLiveWriter.Tests
 
             Assert.Equal("<a href=\"http://example.org\">Example</a>",
                 source.GeneratePublishHtml(NewLink("http://example.org", string.Empty), null));
+
+            settings.Hyperlink = "http://example.org/?a=1&b=2";
+            settings.LinkTitle = "Say \"hi\"";
+            settings.LinkText = "Tom <b>";
+            Assert.Equal("<a title=\"Say &quot;hi&quot;\" href=\"http://example.org/?a=1&amp;b=2\" target=\"_blank\" rel=\"nofollow friend met\">Tom &lt;b&gt;</a>",
+                source.GeneratePublishHtml(content, null));
         }
 
         [Fact]
@@ -106,6 +112,12 @@ namespace EvreVo.WindowsLiveWriter.Tests
             Assert.Equal("Me", Find<Label>(editor, "labelXfnMe").Text);
             Assert.Equal("None specified.", Find<Label>(editor, "labelXfnFriendship").Text);
             Assert.Equal("None specified.", Find<Label>(editor, "labelXfnProfessional").Text);
+
+            // An address that is empty, or that nothing on this machine opens, is clicked without an error.
+            editor.SelectedContent = NewLink(string.Empty, string.Empty);
+            ClickLink(editor, "linkLabelHyperlinkAddress");
+            editor.SelectedContent = NewLink("nntp://example.invalid/", string.Empty);
+            ClickLink(editor, "linkLabelHyperlinkAddress");
         }
 
         [Fact]
@@ -143,6 +155,15 @@ namespace EvreVo.WindowsLiveWriter.Tests
             {
                 Assert.Null(content.Properties.GetString(name, null));
             }
+
+            content = new SmartContent();
+            WhenShown<XfnHyperlinkForm>(form =>
+            {
+                Find<TextBox>(form, "textBoxHyperlink").Text = "example.org";
+                Press(form, "buttonOK");
+            });
+            Assert.Equal(DialogResult.OK, source.CreateContent(null, content));
+            Assert.Equal(string.Empty, new XfnHyperlinkSettings(content.Properties).XfnTags);
         }
 
         [Fact]

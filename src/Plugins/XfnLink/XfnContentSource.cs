@@ -1,4 +1,5 @@
 using System; 
+using System.Net;
 using System.Windows.Forms;
 using WindowsLive.Writer.Api;
 
@@ -46,8 +47,8 @@ namespace EvreVo.WindowsLiveWriter.Plugins.XfnLink
     }
 
     /// <summary>
-    /// Settings values are inserted into the markup as they are, with no escaping of quotes or
-    /// angle brackets.
+    /// Settings values are HTML-encoded as they go into the markup, so quotes and angle brackets
+    /// in them stay text.
     /// </summary>
     public override string GeneratePublishHtml(ISmartContent content, IPublishingContext publishingContext)
     {
@@ -57,11 +58,11 @@ namespace EvreVo.WindowsLiveWriter.Plugins.XfnLink
       // title="".
       if (!(string.IsNullOrEmpty(xfnSettings.LinkTitle)))
       {
-        anchorTag = string.Format("<a title=\"{0}\" href=\"{1}\"", xfnSettings.LinkTitle, xfnSettings.Hyperlink);
+        anchorTag = string.Format("<a title=\"{0}\" href=\"{1}\"", WebUtility.HtmlEncode(xfnSettings.LinkTitle), WebUtility.HtmlEncode(xfnSettings.Hyperlink));
       }
       else
       {
-        anchorTag = string.Format("<a href=\"{0}\"", xfnSettings.Hyperlink);
+        anchorTag = string.Format("<a href=\"{0}\"", WebUtility.HtmlEncode(xfnSettings.Hyperlink));
       }
       if (xfnSettings.NewWindow)
       {
@@ -71,11 +72,11 @@ namespace EvreVo.WindowsLiveWriter.Plugins.XfnLink
       string relTag = BuildRelTag(xfnSettings);
       if (!(String.IsNullOrEmpty(relTag)))
       {
-        anchorTag = String.Format("{0} rel=\"{1}\"", anchorTag, relTag);
+        anchorTag = String.Format("{0} rel=\"{1}\"", anchorTag, WebUtility.HtmlEncode(relTag));
       }
       // The link text becomes the element body, so a link with empty text renders as an empty
       // anchor.
-      anchorTag = string.Format("{0}>{1}</a>", anchorTag, xfnSettings.LinkText);
+      anchorTag = string.Format("{0}>{1}</a>", anchorTag, WebUtility.HtmlEncode(xfnSettings.LinkText));
       return anchorTag;
     }
 

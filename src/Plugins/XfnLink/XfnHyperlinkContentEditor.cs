@@ -1,10 +1,12 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
 using WindowsLive.Writer.Api;
 using EvreVo.WindowsLiveWriter.Controls;
+using EvreVo.WindowsLiveWriter.CoreServices;
 using EvreVo.WindowsLiveWriter.Plugins.XfnLink.Properties;
 
 namespace EvreVo.WindowsLiveWriter.Plugins.XfnLink {
@@ -282,10 +284,14 @@ namespace EvreVo.WindowsLiveWriter.Plugins.XfnLink {
         private void linkLabelHyperlinkAddress_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             LinkLabel sourceObject = sender as LinkLabel;
 
-            // The displayed text is passed straight to the shell, so it opens with whatever
-            // handler the system has for that address. An empty address label has nothing useful
-            // to start.
-            Process.Start(sourceObject.Text);
+            // The displayed address is passed to the shell, so it opens with whatever handler the
+            // system has for it. An empty label, or an address that no handler opens, does nothing.
+            if (UrlHelper.IsUrl(sourceObject.Text)) {
+                try {
+                    Process.Start(sourceObject.Text);
+                } catch (Win32Exception) {
+                }
+            }
         }
 
         /// <summary>

@@ -580,11 +580,13 @@ namespace EvreVo.WindowsLiveWriter.Plugins.XfnLink
             // radioButtonXfnFriendshipNone
             // 
             this.radioButtonXfnFriendshipNone.AutoSize = true;
+            this.radioButtonXfnFriendshipNone.Checked = true;
             this.radioButtonXfnFriendshipNone.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.radioButtonXfnFriendshipNone.Location = new System.Drawing.Point(7, 93);
             this.radioButtonXfnFriendshipNone.Name = "radioButtonXfnFriendshipNone";
             this.radioButtonXfnFriendshipNone.Size = new System.Drawing.Size(51, 17);
             this.radioButtonXfnFriendshipNone.TabIndex = 3;
+            this.radioButtonXfnFriendshipNone.TabStop = true;
             this.radioButtonXfnFriendshipNone.Text = "None";
             this.radioButtonXfnFriendshipNone.UseVisualStyleBackColor = true;
             // 
@@ -615,13 +617,11 @@ namespace EvreVo.WindowsLiveWriter.Plugins.XfnLink
             // radioButtonXfnContact
             // 
             this.radioButtonXfnContact.AutoSize = true;
-            this.radioButtonXfnContact.Checked = true;
             this.radioButtonXfnContact.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.radioButtonXfnContact.Location = new System.Drawing.Point(7, 21);
             this.radioButtonXfnContact.Name = "radioButtonXfnContact";
             this.radioButtonXfnContact.Size = new System.Drawing.Size(62, 17);
             this.radioButtonXfnContact.TabIndex = 0;
-            this.radioButtonXfnContact.TabStop = true;
             this.radioButtonXfnContact.Tag = "contact";
             this.radioButtonXfnContact.Text = "Contact";
             this.radioButtonXfnContact.UseVisualStyleBackColor = true;
