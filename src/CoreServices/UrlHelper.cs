@@ -34,7 +34,6 @@ namespace EvreVo.WindowsLiveWriter.CoreServices
       //  This will determine if the user is providing a root uri (//)
       if (url == String.Empty)
       {
-        url = String.Empty;
         return url;
       }
       else if (url.StartsWith("//"))
